@@ -7,12 +7,8 @@ namespace ContactModels
     {
         public int ContactID { get; set; }
 
-        /// <summary>
-        /// [Required] on a non-nullable int is always satisfied, so a missing type shows up as zero
-        /// rather than as a validation failure.
-        /// </summary>
         [Required]
-        public int ContactTypeID { get; set; }
+        public int? ContactTypeID { get; set; }
         public virtual ContactType ContactType { get; set; }
 
         /// <summary>
